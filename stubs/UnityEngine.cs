@@ -1,24 +1,18 @@
-// Stands in for the Unity engine, which is not rebuilt: only the members that src/ and example/ call.
-using System;
+// Stand-in for the Unity engine, which is not rebuilt: only what src/ and example/ call.
 using System.Collections.Concurrent;
-using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
-using System.Threading;
 
 namespace UnityEngine
 {
-	public struct Vector2
+	public struct Vector2(float x, float y)
 	{
-		public float x, y;
-		public Vector2(float x, float y) { this.x = x; this.y = y; }
+		public float x = x, y = y;
 	}
 
-	public struct Vector3
+	public struct Vector3(float x, float y, float z = 0)
 	{
-		public float x, y, z;
-		public Vector3(float x, float y, float z = 0) { this.x = x; this.y = y; this.z = z; }
-		public static Vector3 zero => new Vector3(0, 0);
+		public float x = x, y = y, z = z;
+		public static Vector3 zero => default;
 		public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
 		public Vector3 normalized => new Vector3(x / magnitude, y / magnitude, z / magnitude);
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
@@ -26,10 +20,9 @@ namespace UnityEngine
 
 	public class Camera {}
 
-	public class Font
+	public class Font(string name)
 	{
-		public string name;
-		public Font(string name) { this.name = name; }
+		public string name = name;
 	}
 
 	public class GameObject
@@ -37,16 +30,13 @@ namespace UnityEngine
 		readonly List<Component> components = new();
 		public readonly RectTransform transform;
 		public GameObject() { transform = AddComponent<RectTransform>(); }
-
 		public T AddComponent<T>() where T : Component, new()
 		{
 			var component = new T { gameObject = this };
 			components.Add(component);
 			return component;
 		}
-
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
-
 		public void SetActive(bool value)
 		{
 			if (value)
@@ -73,7 +63,6 @@ namespace UnityEngine
 
 	public static class RectTransformUtility
 	{
-		// Screen-space overlay canvas: position is the rect's centre on screen.
 		public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
 		{
 			localPoint = new Vector2(screenPoint.x - rect.position.x, screenPoint.y - rect.position.y);
@@ -84,10 +73,8 @@ namespace UnityEngine
 	public class MonoBehaviour : Component
 	{
 		readonly List<Timer> timers = new();
-
 		internal void Call(string methodName) =>
 			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
-
 		public void InvokeRepeating(string methodName, float time, float repeatRate) =>
 			timers.Add(new Timer(_ => Call(methodName), null, TimeSpan.FromSeconds(time), TimeSpan.FromSeconds(repeatRate)));
 	}
